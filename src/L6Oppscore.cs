@@ -1,0 +1,46 @@
+using System;
+
+[Serializable]
+public class L6Oppscore : UnityEngine.MonoBehaviour
+{
+	public int score;
+
+	public UnityEngine.GameObject PlayerScore;
+
+	public UnityEngine.GameObject RoundLost;
+
+	public L6Oppscore()
+	{
+	}
+
+	/// <summary>
+	/// Round-1 opponent counter. A tie is left to L6Playerscore, so only an opponent win is handled
+	/// here.
+	/// </summary>
+	public virtual System.Collections.IEnumerator ScoreAdd()
+	{
+		score += 100;
+		GetComponent<UnityEngine.GUIText>().text = (" " + score);
+		yield return new UnityEngine.WaitForSeconds(((float)1));
+		if (score == 600)
+		{
+			if (((L6Playerscore)PlayerScore.GetComponent(typeof(L6Playerscore))).score < 600)
+			{
+				print("Opponent Wins");
+				UnityEngine.PlayerPrefs.SetInt("Round1", 2);
+				// Saved before the waits, so Round1 is already stored when round 2 starts.
+				UnityEngine.PlayerPrefs.Save();
+				yield return new UnityEngine.WaitForSeconds(((float)2));
+				this.gameObject.guiText.enabled = false;
+				((UnityEngine.GUIText)PlayerScore.GetComponent(typeof(UnityEngine.GUIText))).enabled = false;
+				RoundLost.SetActive(true);
+				yield return new UnityEngine.WaitForSeconds(((float)2));
+				AutoFade.LoadLevel("Lev6R2", ((float)1), ((float)1), UnityEngine.Color.black);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+
+[Serializable]
+public class L6Playagain : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject PA_C;
+
+	public L6Playagain()
+	{
+	}
+
+	public virtual void OnMouseDrag()
+	{
+		gameObject.GetComponent<UnityEngine.GUITexture>().enabled = false;
+		PA_C.SetActive(true);
+	}
+
+	/// <summary>
+	/// Unity calls this on release even when the pointer has left the button, so any press reloads
+	/// Lev6.
+	/// </summary>
+	public virtual void OnMouseUp()
+	{
+		gameObject.GetComponent<UnityEngine.GUITexture>().enabled = true;
+		PA_C.SetActive(false);
+		AutoFade.LoadLevel("Lev6", ((float)1), ((float)1), UnityEngine.Color.black);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

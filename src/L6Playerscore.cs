@@ -1,0 +1,55 @@
+using System;
+
+[Serializable]
+public class L6Playerscore : UnityEngine.MonoBehaviour
+{
+	public int score;
+
+	public UnityEngine.GameObject OppScore;
+
+	public UnityEngine.GameObject RoundWon;
+
+	public L6Playerscore()
+	{
+	}
+
+	/// <summary>
+	/// Round-1 player counter. Every outcome of round 1 goes on to Lev6R2, and the saved code only
+	/// matters from round 2.
+	/// </summary>
+	public virtual System.Collections.IEnumerator ScoreAdd()
+	{
+		score += 100;
+		GetComponent<UnityEngine.GUIText>().text = (" " + score);
+		yield return new UnityEngine.WaitForSeconds(((float)1));
+		if (score == 600)
+		{
+			// The opponent script never records a tie, so both sides reaching 600 is detected only
+			// here.
+			if (((L6Oppscore)OppScore.GetComponent(typeof(L6Oppscore))).score == 600)
+			{
+				print("Game is Tie");
+				UnityEngine.PlayerPrefs.SetInt("Round1", 0);
+				UnityEngine.PlayerPrefs.Save();
+				yield return new UnityEngine.WaitForSeconds(((float)2));
+				AutoFade.LoadLevel("Lev6R2", ((float)1), ((float)1), UnityEngine.Color.black);
+			}
+			else if (((L6Oppscore)OppScore.GetComponent(typeof(L6Oppscore))).score < 600)
+			{
+				print("Player Wins");
+				UnityEngine.PlayerPrefs.SetInt("Round1", 1);
+				UnityEngine.PlayerPrefs.Save();
+				yield return new UnityEngine.WaitForSeconds(((float)2));
+				((UnityEngine.GUIText)OppScore.GetComponent(typeof(UnityEngine.GUIText))).enabled = false;
+				this.gameObject.guiText.enabled = false;
+				RoundWon.SetActive(true);
+				yield return new UnityEngine.WaitForSeconds(((float)2));
+				AutoFade.LoadLevel("Lev6R2", ((float)1), ((float)1), UnityEngine.Color.black);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

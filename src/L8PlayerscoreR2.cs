@@ -1,0 +1,68 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class L8PlayerscoreR2 : MonoBehaviour
+{
+    public int score;
+
+    public GameObject OppScore;
+
+    public GameObject GameWon;
+
+    public GameObject RoundWon;
+
+    /// <summary>
+    /// Adds 100 per player click and settles the round one second later, at exactly 600.
+    /// </summary>
+    public virtual System.Collections.IEnumerator ScoreAdd()
+    {
+        score += 100;
+        this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        // The check comes after the wait, so an opponent who reaches 600 by then turns this into a
+        // tie.
+        yield return new WaitForSeconds((float)1);
+        if (score == 600)
+        {
+            if (((L8OppscoreR2)OppScore.GetComponent(typeof(L8OppscoreR2))).score == 600)
+            {
+                print("Game is Tie");
+                // Round codes: 0 tie, 1 player won, 2 opponent won. A round-two tie always goes on
+                // to round three.
+                PlayerPrefs.SetInt("Round2", 0);
+                PlayerPrefs.Save();
+                AutoFade.LoadLevel("Lev8R3", 1f, 1f, Color.black);
+            }
+            else if (((L8OppscoreR2)OppScore.GetComponent(typeof(L8OppscoreR2))).score < 600)
+            {
+                print("Player Wins");
+                PlayerPrefs.SetInt("Round2", 1);
+                PlayerPrefs.Save();
+                // Round2 is now 1. A round-one win ends the match and unlocks level 9, and a
+                // round-one loss forces round three. A Round1 of 0 matches neither branch.
+                if (PlayerPrefs.GetInt("Round1") == 1)
+                {
+                    if (PlayerPrefs.GetInt("Round2") == 1)
+                    {
+                        this.gameObject.guiText.enabled = false;
+                        ((GUIText)OppScore.GetComponent(typeof(GUIText))).enabled = false;
+                        GameWon.SetActive(true);
+                        PlayerPrefs.SetInt("Lev9Unlocked", 1);
+                    }
+                }
+                else if (PlayerPrefs.GetInt("Round1") == 2 && PlayerPrefs.GetInt("Round2") == 1)
+                {
+                    this.gameObject.guiText.enabled = false;
+                    ((GUIText)OppScore.GetComponent(typeof(GUIText))).enabled = false;
+                    RoundWon.SetActive(true);
+                    AutoFade.LoadLevel("Lev8R3", 1f, 1f, Color.black);
+                }
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
