@@ -25,14 +25,13 @@ if(score == 600 && OppScore.GetComponent<L5OppscoreR3>().score == 600)
 	print("Game is Tie");	
 	PlayerPrefs.SetInt("Round3",0); // Tie=0
 	PlayerPrefs.Save();
-		// Ties that leave the wins even, as 1, 2, 0 or 2, 1, 0 or 0, 0, 0, show the lose screen
-		// with the score texts still visible. No replay loads.
+		// Ties that leave the wins even, as 1, 2, 0 or 2, 1, 0 or 0, 0, 0, replay round three.
 		if(PlayerPrefs.GetInt("Round1") == 1 && PlayerPrefs.GetInt("Round2") == 2 && PlayerPrefs.GetInt("Round3") == 0 )
-			GameLose.SetActive(true);
+			AutoFade.LoadLevel ("Lev5R3", 1, 1, Color.black);
 		else if(PlayerPrefs.GetInt("Round1") == 2 && PlayerPrefs.GetInt("Round2") == 1 && PlayerPrefs.GetInt("Round3") == 0 )
-			GameLose.SetActive(true);
+			AutoFade.LoadLevel ("Lev5R3", 1, 1, Color.black);
 		else if(PlayerPrefs.GetInt("Round1") == 0 && PlayerPrefs.GetInt("Round2") == 0 && PlayerPrefs.GetInt("Round3") == 0 )
-			GameLose.SetActive(true);
+			AutoFade.LoadLevel ("Lev5R3", 1, 1, Color.black);
 		else if(PlayerPrefs.GetInt("Round1") == 1 && PlayerPrefs.GetInt("Round2") == 0 && PlayerPrefs.GetInt("Round3") == 0 )
 			{
 			// With 1, 0, 0 the player has the only win, so level six is unlocked and saved.

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameManagerR3 : MonoBehaviour
+{
+	public static int state;
+}
