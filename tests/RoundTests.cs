@@ -29,10 +29,15 @@ public class RoundTests : Play
             Run("out Kancha12");
     }
 
-    void AssertVerdict(int outcome)
+    /// <summary>Plays the round to the outcome, then checks the verdict printed and saved.</summary>
+    void Decide(int outcome, string round, string wait)
     {
+        Finish(outcome);
+        Run(wait);
         for (int i = 0; i < 3; i++)
             Assert.Equal(i == outcome, Printed.Contains(verdicts[i]));
+        Assert.Equal(outcome, PlayerPrefs.GetInt(round));
+        Assert.True(PlayerPrefs.HasKey(round));
     }
 
     static void AssertEnded(string banner)
@@ -48,11 +53,7 @@ public class RoundTests : Play
     {
         Load("Lev" + level);
         Run("touch TapToStart", "wait 2.1");
-        Finish(outcome);
-        Run("wait 3.5");
-        AssertVerdict(outcome);
-        Assert.Equal(outcome, PlayerPrefs.GetInt("Round1"));
-        Assert.True(PlayerPrefs.HasKey("Round1"));
+        Decide(outcome, "Round1", "wait 3.5");
         if (outcome == 0)
             Assert.True(Find("RoundWon") == null && Find("RoundLost") == null);
         else
@@ -75,10 +76,7 @@ public class RoundTests : Play
     {
         PlayerPrefs.SetInt("Round1", round1);
         Load("Lev" + level + "R2");
-        Finish(outcome);
-        Run("wait 1.5");
-        AssertVerdict(outcome);
-        Assert.Equal(outcome, PlayerPrefs.GetInt("Round2"));
+        Decide(outcome, "Round2", "wait 1.5");
         if (outcome != 0 && outcome == round1)
             AssertEnded(outcome == 1 ? "GameWon" : "GameOver");
         else if (outcome != 0)
@@ -104,10 +102,7 @@ public class RoundTests : Play
         PlayerPrefs.SetInt("Round1", round1);
         PlayerPrefs.SetInt("Round2", round2);
         Load("Lev" + level + "R3");
-        Finish(outcome);
-        Run("wait 1.5");
-        AssertVerdict(outcome);
-        Assert.Equal(outcome, PlayerPrefs.GetInt("Round3"));
+        Decide(outcome, "Round3", "wait 1.5");
         int net = new[] { round1, round2, outcome }.Sum(r => r == 1 ? 1 : r == 2 ? -1 : 0);
         if (net > 0)
             AssertEnded("GameWon");

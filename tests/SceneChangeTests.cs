@@ -35,11 +35,12 @@ public class SceneChangeTests : Play
         }
         yield return new object[] { 1, "Mainmenu", "Mainmenu_C", "MainMenu" };
         yield return new object[] { 1, "Back", "backb2", "MainMenu" };
+        yield return new object[] { 1, "Home", "Home2", "LoadingScreenWithoutAds" };
     }
 
     [Theory]
     [MemberData(nameof(Buttons))]
-    public void AButtonShowsItsPressedImageWhileHeldAndLoadsOnRelease(int level, string button, string pressed, string scene)
+    public void AButtonShowsItsPressedImageWhileHeldAndLoadsItsScene(int level, string button, string pressed, string scene)
     {
         Load("Lev" + level);
         GameObject b = Find(button);
@@ -49,6 +50,12 @@ public class SceneChangeTests : Play
         if (b.GetComponent<AudioSource>() != null)
             Assert.True(b.GetComponent<AudioSource>().enabled);
         Run("wait 1.1");
+        if (button == "Home")
+        {
+            // Home loads on press.
+            Assert.Equal(scene, Application.loadedLevelName);
+            return;
+        }
         Assert.Equal("Lev" + level, Application.loadedLevelName);
         Run("touch " + button + " 0 0");
         Assert.True(b.guiTexture.enabled);
@@ -57,18 +64,6 @@ public class SceneChangeTests : Play
             Assert.False(b.GetComponent<AudioSource>().enabled);
         Run("wait 1.1");
         Assert.Equal(scene, Application.loadedLevelName);
-    }
-
-    [Fact]
-    public void HomeLoadsOnPress()
-    {
-        Load("Lev1");
-        GameObject home = Find("Home");
-        home.SendMessage("OnMouseDrag");
-        Assert.False(home.guiTexture.enabled);
-        Assert.NotNull(Find("Home2"));
-        Run("wait 1.1");
-        Assert.Equal("LoadingScreenWithoutAds", Application.loadedLevelName);
     }
 
     [Theory]
