@@ -75,18 +75,19 @@ public static class Host
         return o;
     }
 
-    /// <summary>A finger goes down on the object, moves to world point X, Z when given, and lifts.</summary>
+    /// <summary>
+    /// A finger goes down on the object, is held there for a frame, or moved to world point X, Z
+    /// when given, and lifts.
+    /// </summary>
     static void Touch(GameObject o, string[] w)
     {
-        Vector3 to = w.Length >= 4 ? new Vector3(Number(w[2]), Number(w[3]), 0) : Vector3.zero;
+        Vector3 at = o.transform.position;
+        Vector3 to = w.Length >= 4 ? new Vector3(Number(w[2]), Number(w[3]), 0) : new Vector3(at.x, at.z, 0);
         o.SendMessage("OnMouseDown", null, SendMessageOptions.DontRequireReceiver);
         Engine.Frame();
-        if (w.Length >= 4)
-        {
-            Input.mousePosition = to;
-            o.SendMessage("OnMouseDrag", null, SendMessageOptions.DontRequireReceiver);
-            Engine.Frame();
-        }
+        Input.mousePosition = to;
+        o.SendMessage("OnMouseDrag", null, SendMessageOptions.DontRequireReceiver);
+        Engine.Frame();
         o.SendMessage("OnMouseUp", null, SendMessageOptions.DontRequireReceiver);
         Engine.Frame();
     }

@@ -44,7 +44,10 @@ public class SceneChangeTests : Play
     {
         Load("Lev" + level);
         GameObject b = Find(button);
-        b.SendMessage("OnMouseDrag");
+        if (button == "Home")
+            Run("touch Home");
+        else
+            b.SendMessage("OnMouseDrag");
         Assert.False(b.guiTexture.enabled);
         Assert.NotNull(Find(pressed));
         if (b.GetComponent<AudioSource>() != null)
@@ -57,7 +60,7 @@ public class SceneChangeTests : Play
             return;
         }
         Assert.Equal("Lev" + level, Application.loadedLevelName);
-        Run("touch " + button + " 0 0");
+        Run("touch " + button);
         Assert.True(b.guiTexture.enabled);
         Assert.Null(Find(pressed));
         if (b.GetComponent<AudioSource>() != null)
