@@ -34,27 +34,16 @@ namespace UnityEngine
         public Vector3 position { get; set; }
     }
 
-    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+    public enum ForceMode { Force = 0, VelocityChange = 2 }
 
     public sealed class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
-        public float mass { get; set; } = 1;
 
-        /// <summary>
-        /// VelocityChange adds the vector to the velocity, Impulse adds it divided by the mass;
-        /// Force and Acceleration act for one physics step.
-        /// </summary>
+        /// <summary>VelocityChange adds the vector to the velocity; Force acts on a unit mass for one physics step.</summary>
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
-            if (mode == ForceMode.VelocityChange)
-                velocity += force;
-            else if (mode == ForceMode.Impulse)
-                velocity += force / mass;
-            else if (mode == ForceMode.Acceleration)
-                velocity += force * Time.deltaTime;
-            else
-                velocity += force / mass * Time.deltaTime;
+            velocity += mode == ForceMode.VelocityChange ? force : force * Time.deltaTime;
         }
     }
 
