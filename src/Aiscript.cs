@@ -37,9 +37,9 @@ public class Aiscript : UnityEngine.MonoBehaviour
         indexblue = UnityEngine.Random.Range(0, Marblesblue.Length);
         currMarbleblue = Marblesblue[indexblue];
         print(RuntimeServices.op_Addition("Blue marble is - ", currMarbleblue.name));
-        // The force is a unit direction times moveSpeed times the smoothed frame time. For
-        // example, 5 × 0.02 gives 0.1 at 50 fps.
-        currMarble.rigidbody.AddForce((currMarbleblue.transform.position - currMarble.transform.position).normalized * moveSpeed * UnityEngine.Time.smoothDeltaTime);
+        // One push, like the player's flick: a unit direction times moveSpeed, applied as a speed
+        // change, so the marble leaves at moveSpeed whatever its mass.
+        currMarble.rigidbody.AddForce((currMarbleblue.transform.position - currMarble.transform.position).normalized * moveSpeed, UnityEngine.ForceMode.VelocityChange);
         ScriptBuilder();
     }
     /// <summary>

@@ -22,9 +22,9 @@ public IEnumerator ScoreAdd () {
                 PlayerPrefs.Save();
 
 
-            // Round2 was just written as 2, so the inner check always passes. Losing both rounds
-            // ends the game.
-            if (PlayerPrefs.GetInt("Round1") ==2)
+            // Round2 was just written as 2, so the inner check always passes. Losing both rounds,
+            // or a tie then a loss, ends the game.
+            if (PlayerPrefs.GetInt("Round1") ==2 || PlayerPrefs.GetInt("Round1") ==0)
             {
                 if (PlayerPrefs.GetInt("Round2") ==2)
                 {

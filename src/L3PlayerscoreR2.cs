@@ -35,9 +35,9 @@ public IEnumerator ScoreAdd () {
                 PlayerPrefs.SetInt("Round2", 1);
                 PlayerPrefs.Save();
 
-            // Round2 was just written as 1, so winning both rounds shows GameWon and sets
-            // Lev4Unlocked, with no third round.
-            if (PlayerPrefs.GetInt("Round1") ==1)
+            // Round2 was just written as 1, so winning both rounds, or a tie then a win, shows
+            // GameWon and sets Lev4Unlocked, with no third round.
+            if (PlayerPrefs.GetInt("Round1") ==1 || PlayerPrefs.GetInt("Round1") ==0)
             {
                 if (PlayerPrefs.GetInt("Round2") ==1)
                 {
@@ -45,6 +45,7 @@ public IEnumerator ScoreAdd () {
                     (OppScore.GetComponent<GUIText>()).enabled = false;
                     GameWon.SetActive(true);
                     PlayerPrefs.SetInt ("Lev4Unlocked", 1);
+                    PlayerPrefs.Save();
                 }
             }
             else if (PlayerPrefs.GetInt("Round1") ==2 && PlayerPrefs.GetInt("Round2") ==1)

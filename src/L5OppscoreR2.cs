@@ -23,8 +23,9 @@ if(score == 600 &&  PlayerScore.GetComponent<L5PlayerscoreR2>().score < 600)
 	print("Opponent Wins");
 	PlayerPrefs.SetInt("Round2",2);	// Player =1 Opponent = 2
 	PlayerPrefs.Save();	
-		// Two opponent wins end the match on the game-over screen without loading a level.
-		if(PlayerPrefs.GetInt("Round1") == 2)
+		// Two opponent wins, or a tie then a loss, end the match on the game-over screen
+		// without loading a level.
+		if(PlayerPrefs.GetInt("Round1") == 2 || PlayerPrefs.GetInt("Round1") == 0)
 			{
 			if(PlayerPrefs.GetInt("Round2") == 2)
 			{

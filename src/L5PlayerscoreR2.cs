@@ -32,8 +32,9 @@ else if(score == 600 && OppScore.GetComponent<L5OppscoreR2>().score < 600)
 	print("Player Wins");
 	PlayerPrefs.SetInt("Round2",1);	// Player =1 Opponent = 2
 	PlayerPrefs.Save();
-		// Player wins in both rounds end the match and unlock level six. No level is loaded.
-		if(PlayerPrefs.GetInt("Round1") == 1 )
+		// Player wins in both rounds, or a tie then a win, end the match and unlock level six.
+		// No level is loaded.
+		if(PlayerPrefs.GetInt("Round1") == 1 || PlayerPrefs.GetInt("Round1") == 0)
 			{
 			if(PlayerPrefs.GetInt("Round2") == 1)
 			{
@@ -41,6 +42,7 @@ else if(score == 600 && OppScore.GetComponent<L5OppscoreR2>().score < 600)
 			OppScore.GetComponent<GUIText>().enabled = false;
 			GameWon.SetActive(true);
 			PlayerPrefs.SetInt("Lev6Unlocked",1);
+			PlayerPrefs.Save();
 			}
 			}	
 		else if(PlayerPrefs.GetInt("Round1") == 2 && PlayerPrefs.GetInt("Round2") == 1)

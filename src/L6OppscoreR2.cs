@@ -30,9 +30,9 @@ public class L6OppscoreR2 : UnityEngine.MonoBehaviour
 				print("Opponent Wins");
 				UnityEngine.PlayerPrefs.SetInt("Round2", 2);
 				UnityEngine.PlayerPrefs.Save();
-				// Round2 was just set to 2, so Round1 alone decides: two opponent wins end the
-				// level, and one win each goes to round 3.
-				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 2)
+				// Round2 was just set to 2, so Round1 alone decides: two opponent wins, or a tie
+				// then a loss, end the level, and one win each goes to round 3.
+				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 2 || UnityEngine.PlayerPrefs.GetInt("Round1") == 0)
 				{
 					if (UnityEngine.PlayerPrefs.GetInt("Round2") == 2)
 					{

@@ -39,9 +39,9 @@ public class L6PlayerscoreR2 : UnityEngine.MonoBehaviour
 				print("Player Wins");
 				UnityEngine.PlayerPrefs.SetInt("Round2", 1);
 				UnityEngine.PlayerPrefs.Save();
-				// Round2 was just set to 1, so Round1 decides: two player wins end the level and
-				// unlock level 7, and one win each goes to round 3.
-				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 1)
+				// Round2 was just set to 1, so Round1 decides: two player wins, or a tie then a
+				// win, end the level and unlock level 7, and one win each goes to round 3.
+				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 1 || UnityEngine.PlayerPrefs.GetInt("Round1") == 0)
 				{
 					if (UnityEngine.PlayerPrefs.GetInt("Round2") == 1)
 					{
@@ -49,6 +49,7 @@ public class L6PlayerscoreR2 : UnityEngine.MonoBehaviour
 						((UnityEngine.GUIText)OppScore.GetComponent(typeof(UnityEngine.GUIText))).enabled = false;
 						GameWon.SetActive(true);
 						UnityEngine.PlayerPrefs.SetInt("Lev7Unlocked", 1);
+						UnityEngine.PlayerPrefs.Save();
 					}
 				}
 				else if (UnityEngine.PlayerPrefs.GetInt("Round1") == 2 && UnityEngine.PlayerPrefs.GetInt("Round2") == 1)

@@ -29,9 +29,9 @@ public class L7OppscoreR2 : MonoBehaviour
             print("Opponent Wins");
             PlayerPrefs.SetInt("Round2", 2);
             PlayerPrefs.Save();
-            // Round2 is now 2, so Round1 alone picks game over or round three. With Round1 at 0 (a
-            // tie, or unset, since GetInt defaults to 0) neither branch runs.
-            if (PlayerPrefs.GetInt("Round1") == 2)
+            // Round2 is now 2, so Round1 alone picks game over or round three. Round1 at 0 (a tie,
+            // or unset, since GetInt defaults to 0) counts as no win, so a loss now ends the game.
+            if (PlayerPrefs.GetInt("Round1") == 2 || PlayerPrefs.GetInt("Round1") == 0)
             {
                 if (PlayerPrefs.GetInt("Round2") == 2)
                 {

@@ -40,8 +40,8 @@ public class L7PlayerscoreR2 : MonoBehaviour
                 PlayerPrefs.SetInt("Round2", 1);
                 PlayerPrefs.Save();
                 // Round2 is now 1. A round-one win ends the match, and a round-one loss forces
-                // round three. A Round1 of 0 matches neither branch.
-                if (PlayerPrefs.GetInt("Round1") == 1)
+                // round three. A round-one tie then this win ends the match too.
+                if (PlayerPrefs.GetInt("Round1") == 1 || PlayerPrefs.GetInt("Round1") == 0)
                 {
                     if (PlayerPrefs.GetInt("Round2") == 1)
                     {
@@ -49,6 +49,7 @@ public class L7PlayerscoreR2 : MonoBehaviour
                         ((GUIText)OppScore.GetComponent(typeof(GUIText))).enabled = false;
                         GameWon.SetActive(true);
                         PlayerPrefs.SetInt("Lev8Unlocked", 1);
+                        PlayerPrefs.Save();
                     }
                 }
                 else if (PlayerPrefs.GetInt("Round1") == 2 && PlayerPrefs.GetInt("Round2") == 1)

@@ -23,8 +23,9 @@ public class L9OppscoreR2 : MonoBehaviour
 			PlayerPrefs.SetInt("Round2", 2);
 			PlayerPrefs.Save();
 			
-			// Two opponent wins end the match, and no further level is loaded.
-			if (PlayerPrefs.GetInt("Round1")==2)
+			// Two opponent wins, or a tie then a loss, end the match, and no further level is
+			// loaded.
+			if (PlayerPrefs.GetInt("Round1")==2 || PlayerPrefs.GetInt("Round1")==0)
 				if (PlayerPrefs.GetInt("Round2")==2)
 				{
 					gameObject.guiText.enabled = false;
@@ -32,8 +33,7 @@ public class L9OppscoreR2 : MonoBehaviour
 					GameOver.SetActive(true);
 				}
 			
-			// At one round each, round 3 decides the match. A round 1 tie matches neither branch,
-			// so nothing further happens here.
+			// At one round each, round 3 decides the match.
 			if (PlayerPrefs.GetInt("Round1")==1)
 				if (PlayerPrefs.GetInt("Round2")==2)
 				{

@@ -32,8 +32,8 @@ public class L9PlayerscoreR2 : MonoBehaviour {
 			PlayerPrefs.SetInt("Round2", 1);
 			PlayerPrefs.Save();
 			
-			// Two player wins end the match. No level follows 9, so nothing is unlocked.
-			if (PlayerPrefs.GetInt("Round1")==1)
+			// Two player wins, or a tie then a win, end the match. No level follows 9, so nothing is unlocked.
+			if (PlayerPrefs.GetInt("Round1")==1 || PlayerPrefs.GetInt("Round1")==0)
 				if (PlayerPrefs.GetInt("Round2")==1)
 				{
 					gameObject.guiText.enabled = false;

@@ -21,9 +21,9 @@ public class @OppscoreL2R2 : MonoBehaviour {
 			PlayerPrefs.SetInt("Round2", 2);
 			PlayerPrefs.Save();
 			
-			// Round2 was just set to 2, so two opponent rounds end the game here with no scene
-			// change.
-			if (PlayerPrefs.GetInt("Round1") == 2)
+			// Round2 was just set to 2, so two opponent rounds, or a tie then a loss, end the
+			// game here with no scene change.
+			if (PlayerPrefs.GetInt("Round1") == 2 || PlayerPrefs.GetInt("Round1") == 0)
 			{
 				if (PlayerPrefs.GetInt("Round2") == 2)
 				{

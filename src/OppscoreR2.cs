@@ -21,7 +21,7 @@ public class OppscoreR2 : MonoBehaviour
 			// Round values: 1 is a player win, 2 an opponent win, 0 a tie.
 			PlayerPrefs.SetInt("Round2", 2);
 			PlayerPrefs.Save();
-			if (PlayerPrefs.GetInt("Round1") == 2)
+			if (PlayerPrefs.GetInt("Round1") == 2 || PlayerPrefs.GetInt("Round1") == 0)
 			{
 				if (PlayerPrefs.GetInt("Round2") == 2)
 				{

@@ -33,9 +33,9 @@ public class @PlayerscoreL2R2 : MonoBehaviour {
 				PlayerPrefs.SetInt("Round2", 1);
 				PlayerPrefs.Save();
 				
-				// Round2 was just set to 1, so two player rounds win the level and unlock level
-				// three.
-				if (PlayerPrefs.GetInt("Round1") == 1)
+				// Round2 was just set to 1, so two player rounds, or a tie then a win, win the
+				// level and unlock level three.
+				if (PlayerPrefs.GetInt("Round1") == 1 || PlayerPrefs.GetInt("Round1") == 0)
 				{
 					if (PlayerPrefs.GetInt("Round2") == 1)
 					{
@@ -43,6 +43,7 @@ public class @PlayerscoreL2R2 : MonoBehaviour {
 						OppScore.GetComponent<GUIText>().enabled = false;
 						GameWon.SetActive(true);
 						PlayerPrefs.SetInt("Lev3Unlocked", 1);
+						PlayerPrefs.Save();
 					}
 				}
 				

@@ -28,16 +28,17 @@ public class PlayerscoreR2 : MonoBehaviour
 				UnityEngine.Debug.Log("Player Wins");
 				PlayerPrefs.SetInt("Round2", 1);
 				PlayerPrefs.Save();
-				if (PlayerPrefs.GetInt("Round1") == 1)
+				if (PlayerPrefs.GetInt("Round1") == 1 || PlayerPrefs.GetInt("Round1") == 0)
 				{
 					if (PlayerPrefs.GetInt("Round2") == 1)
 					{
 						gameObject.guiText.enabled = false;
 						((GUIText)OppScore.GetComponent(typeof(GUIText))).enabled = false;
 						GameWon.SetActive(true);
-						// Winning rounds 1 and 2 ends the match here and unlocks level 2; no scene
-						// is loaded.
+						// Winning round 2 after winning or tying round 1 ends the match here and unlocks
+						// level 2; no scene is loaded.
 						PlayerPrefs.SetInt("Lev2Unlocked", 1);
+						PlayerPrefs.Save();
 					}
 				}
 				else if (PlayerPrefs.GetInt("Round1") == 2 && PlayerPrefs.GetInt("Round2") == 1)

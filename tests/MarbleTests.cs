@@ -34,6 +34,7 @@ public class MarbleTests : Play
         Assert.Contains("Blue marble is - Kancha1\n", Printed.Replace("\r", ""));
         Vector3 v = Find("Kancha12").rigidbody.velocity;
         Assert.True(v.x < 0 && v.z < 0, "pushed toward Kancha1: " + v);
+        Assert.Equal(5, v.magnitude, 3);
         Assert.NotNull(Find("Kancha1").GetComponent<Kanchaplayer>());
         Assert.NotNull(knockedOut.GetComponent<Kanchaplayer>());
     }

@@ -65,7 +65,7 @@ public class RoundTests : Play
     public static IEnumerable<object[]> RoundTwoCases()
     {
         foreach (object[] row in Outcomes())
-            for (int round1 = 1; round1 <= 2; round1++)
+            for (int round1 = 0; round1 <= 2; round1++)
                 if ((int)row[1] != 0 || round1 == 1)
                     yield return new object[] { row[0], round1, row[1] };
     }
@@ -77,13 +77,14 @@ public class RoundTests : Play
         PlayerPrefs.SetInt("Round1", round1);
         Load("Lev" + level + "R2");
         Decide(outcome, "Round2", "wait 1.5");
-        if (outcome != 0 && outcome == round1)
+        bool ends = outcome != 0 && (outcome == round1 || round1 == 0);
+        if (ends)
             AssertEnded(outcome == 1 ? "GameWon" : "GameOver");
         else if (outcome != 0)
             AssertEnded(outcome == 1 ? "RoundWon" : "RoundLost");
-        Assert.Equal(outcome == 1 && round1 == 1 && level < 9 ? 1 : 0, PlayerPrefs.GetInt("Lev" + (level + 1) + "Unlocked"));
+        Assert.Equal(outcome == 1 && ends && level < 9 ? 1 : 0, PlayerPrefs.GetInt("Lev" + (level + 1) + "Unlocked"));
         Run("wait 1.5");
-        Assert.Equal("Lev" + level + (outcome != 0 && outcome == round1 ? "R2" : "R3"), Application.loadedLevelName);
+        Assert.Equal("Lev" + level + (ends ? "R2" : "R3"), Application.loadedLevelName);
     }
 
     public static IEnumerable<object[]> RoundThreeCases()

@@ -18,7 +18,6 @@ namespace UnityEngine
     {
         public static float time { get { return Engine.frame * Engine.frameTime; } }
         public static float deltaTime { get { return Engine.frameTime; } }
-        public static float smoothDeltaTime { get { return Engine.frameTime; } }
     }
 
     public static class Debug
