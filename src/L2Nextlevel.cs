@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class @L2Nextlevel : MonoBehaviour 
+public class L2Nextlevel : MonoBehaviour 
 {
 	public GameObject NL_C;
 	/// <summary>

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class @L2Playagain : MonoBehaviour 
+public class L2Playagain : MonoBehaviour 
 {
 	public GameObject PA_C;
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class @OppscoreL2 : MonoBehaviour {
+public class OppscoreL2 : MonoBehaviour {
 
 	public int score;
 	public GameObject PlayerScore;

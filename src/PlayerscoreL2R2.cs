@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class @PlayerscoreL2R2 : MonoBehaviour {
+public class PlayerscoreL2R2 : MonoBehaviour {
 
 	public int score;
 	public GameObject OppScore;

@@ -5,7 +5,7 @@ using System.Collections;
 /// Round-three scorer for level one. It reads the Round1 and Round2 results saved by earlier scenes
 /// to decide the match.
 /// </summary>
-public class @PlayerscoreR3 : MonoBehaviour
+public class PlayerscoreR3 : MonoBehaviour
 {
 	public int score;
 	public GameObject OppScore;

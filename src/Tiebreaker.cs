@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class @Tiebreaker : MonoBehaviour {
+public class Tiebreaker : MonoBehaviour {
 	public GameObject MS;
 	public GameObject OS;
 	
