@@ -11,62 +11,62 @@ public class Destroyer : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(UnityEngine.Collider col)
     {
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha1")
+        if (col.gameObject.name == "Kancha1")
         {
             col.gameObject.SetActive(false);
             OppScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha2")
+        if (col.gameObject.name == "Kancha2")
         {
             col.gameObject.SetActive(false);
             OppScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha3")
+        if (col.gameObject.name == "Kancha3")
         {
             col.gameObject.SetActive(false);
             OppScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha4")
+        if (col.gameObject.name == "Kancha4")
         {
             col.gameObject.SetActive(false);
             OppScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha5")
+        if (col.gameObject.name == "Kancha5")
         {
             col.gameObject.SetActive(false);
             OppScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha6")
+        if (col.gameObject.name == "Kancha6")
         {
             col.gameObject.SetActive(false);
             OppScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha7")
+        if (col.gameObject.name == "Kancha7")
         {
             col.gameObject.SetActive(false);
             PlayerScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha8")
+        if (col.gameObject.name == "Kancha8")
         {
             col.gameObject.SetActive(false);
             PlayerScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha9")
+        if (col.gameObject.name == "Kancha9")
         {
             col.gameObject.SetActive(false);
             PlayerScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha10")
+        if (col.gameObject.name == "Kancha10")
         {
             col.gameObject.SetActive(false);
             PlayerScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha11")
+        if (col.gameObject.name == "Kancha11")
         {
             col.gameObject.SetActive(false);
             PlayerScore.SendMessage("ScoreAdd");
         }
-        if (((UnityEngine.Object)col.gameObject).name == "Kancha12")
+        if (col.gameObject.name == "Kancha12")
         {
             col.gameObject.SetActive(false);
             PlayerScore.SendMessage("ScoreAdd");

@@ -69,7 +69,6 @@ public class Kanchaplayer : UnityEngine.MonoBehaviour
             dragPlane = new UnityEngine.Plane(dragPlaneNormal, transform.position);
         mouseRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
         float r;
-        r = default(float);
         if (dragPlane.Raycast(mouseRay, out r))
         {
             mousePos3D = mouseRay.GetPoint(r);

@@ -21,7 +21,7 @@ public class L6Oppscore : UnityEngine.MonoBehaviour
 	{
 		score += 100;
 		GetComponent<UnityEngine.GUIText>().text = (" " + score);
-		yield return new UnityEngine.WaitForSeconds(((float)1));
+		yield return new UnityEngine.WaitForSeconds(1);
 		if (score == 600)
 		{
 			if (((L6Playerscore)PlayerScore.GetComponent(typeof(L6Playerscore))).score < 600)
@@ -30,12 +30,12 @@ public class L6Oppscore : UnityEngine.MonoBehaviour
 				UnityEngine.PlayerPrefs.SetInt("Round1", 2);
 				// Saved before the waits, so Round1 is already stored when round 2 starts.
 				UnityEngine.PlayerPrefs.Save();
-				yield return new UnityEngine.WaitForSeconds(((float)2));
+				yield return new UnityEngine.WaitForSeconds(2);
 				this.gameObject.guiText.enabled = false;
 				((UnityEngine.GUIText)PlayerScore.GetComponent(typeof(UnityEngine.GUIText))).enabled = false;
 				RoundLost.SetActive(true);
-				yield return new UnityEngine.WaitForSeconds(((float)2));
-				AutoFade.LoadLevel("Lev6R2", ((float)1), ((float)1), UnityEngine.Color.black);
+				yield return new UnityEngine.WaitForSeconds(2);
+				AutoFade.LoadLevel("Lev6R2", 1, 1, UnityEngine.Color.black);
 			}
 		}
 	}

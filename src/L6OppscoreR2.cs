@@ -22,7 +22,7 @@ public class L6OppscoreR2 : UnityEngine.MonoBehaviour
 	{
 		score += 100;
 		GetComponent<UnityEngine.GUIText>().text = (" " + score);
-		yield return new UnityEngine.WaitForSeconds(((float)1));
+		yield return new UnityEngine.WaitForSeconds(1);
 		if (score == 600)
 		{
 			if (((L6PlayerscoreR2)PlayerScore.GetComponent(typeof(L6PlayerscoreR2))).score < 600)
@@ -46,7 +46,7 @@ public class L6OppscoreR2 : UnityEngine.MonoBehaviour
 					gameObject.GetComponent<UnityEngine.GUIText>().enabled = false;
 					((UnityEngine.GUIText)PlayerScore.GetComponent(typeof(UnityEngine.GUIText))).enabled = false;
 					RoundLost.SetActive(true);
-					AutoFade.LoadLevel("Lev6R3", ((float)1), ((float)1), UnityEngine.Color.black);
+					AutoFade.LoadLevel("Lev6R3", 1, 1, UnityEngine.Color.black);
 				}
 			}
 		}

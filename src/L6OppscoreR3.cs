@@ -21,7 +21,7 @@ public class L6OppscoreR3 : UnityEngine.MonoBehaviour
 	{
 		score += 100;
 		GetComponent<UnityEngine.GUIText>().text = (" " + score);
-		yield return new UnityEngine.WaitForSeconds(((float)1));
+		yield return new UnityEngine.WaitForSeconds(1);
 		if (score == 600)
 		{
 			if (((L6PlayerscoreR3)PlayerScore.GetComponent(typeof(L6PlayerscoreR3))).score < 600)
@@ -53,7 +53,7 @@ public class L6OppscoreR3 : UnityEngine.MonoBehaviour
 				// 1,0,2 is one win each plus a tie, so round 3 is replayed.
 				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 1 && UnityEngine.PlayerPrefs.GetInt("Round2") == 0 && UnityEngine.PlayerPrefs.GetInt("Round3") == 2)
 				{
-					AutoFade.LoadLevel("Lev6R3", ((float)1), ((float)1), UnityEngine.Color.black);
+					AutoFade.LoadLevel("Lev6R3", 1, 1, UnityEngine.Color.black);
 				}
 				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 2 && UnityEngine.PlayerPrefs.GetInt("Round2") == 0 && UnityEngine.PlayerPrefs.GetInt("Round3") == 2)
 				{

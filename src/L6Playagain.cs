@@ -23,7 +23,7 @@ public class L6Playagain : UnityEngine.MonoBehaviour
 	{
 		gameObject.GetComponent<UnityEngine.GUITexture>().enabled = true;
 		PA_C.SetActive(false);
-		AutoFade.LoadLevel("Lev6", ((float)1), ((float)1), UnityEngine.Color.black);
+		AutoFade.LoadLevel("Lev6", 1, 1, UnityEngine.Color.black);
 	}
 
 	public virtual void Main()

@@ -21,7 +21,7 @@ public class L6Playerscore : UnityEngine.MonoBehaviour
 	{
 		score += 100;
 		GetComponent<UnityEngine.GUIText>().text = (" " + score);
-		yield return new UnityEngine.WaitForSeconds(((float)1));
+		yield return new UnityEngine.WaitForSeconds(1);
 		if (score == 600)
 		{
 			// The opponent script never records a tie, so both sides reaching 600 is detected only
@@ -31,20 +31,20 @@ public class L6Playerscore : UnityEngine.MonoBehaviour
 				print("Game is Tie");
 				UnityEngine.PlayerPrefs.SetInt("Round1", 0);
 				UnityEngine.PlayerPrefs.Save();
-				yield return new UnityEngine.WaitForSeconds(((float)2));
-				AutoFade.LoadLevel("Lev6R2", ((float)1), ((float)1), UnityEngine.Color.black);
+				yield return new UnityEngine.WaitForSeconds(2);
+				AutoFade.LoadLevel("Lev6R2", 1, 1, UnityEngine.Color.black);
 			}
 			else if (((L6Oppscore)OppScore.GetComponent(typeof(L6Oppscore))).score < 600)
 			{
 				print("Player Wins");
 				UnityEngine.PlayerPrefs.SetInt("Round1", 1);
 				UnityEngine.PlayerPrefs.Save();
-				yield return new UnityEngine.WaitForSeconds(((float)2));
+				yield return new UnityEngine.WaitForSeconds(2);
 				((UnityEngine.GUIText)OppScore.GetComponent(typeof(UnityEngine.GUIText))).enabled = false;
 				this.gameObject.guiText.enabled = false;
 				RoundWon.SetActive(true);
-				yield return new UnityEngine.WaitForSeconds(((float)2));
-				AutoFade.LoadLevel("Lev6R2", ((float)1), ((float)1), UnityEngine.Color.black);
+				yield return new UnityEngine.WaitForSeconds(2);
+				AutoFade.LoadLevel("Lev6R2", 1, 1, UnityEngine.Color.black);
 			}
 		}
 	}

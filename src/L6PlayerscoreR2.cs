@@ -23,7 +23,7 @@ public class L6PlayerscoreR2 : UnityEngine.MonoBehaviour
 	{
 		score += 100;
 		GetComponent<UnityEngine.GUIText>().text = (" " + score);
-		yield return new UnityEngine.WaitForSeconds(((float)1));
+		yield return new UnityEngine.WaitForSeconds(1);
 		if (score == 600)
 		{
 			if (((L6OppscoreR2)OppScore.GetComponent(typeof(L6OppscoreR2))).score == 600)
@@ -32,7 +32,7 @@ public class L6PlayerscoreR2 : UnityEngine.MonoBehaviour
 				UnityEngine.PlayerPrefs.SetInt("Round2", 0);
 				UnityEngine.PlayerPrefs.Save();
 				// A round-2 tie always goes to round 3, whatever Round1 holds.
-				AutoFade.LoadLevel("Lev6R3", ((float)1), ((float)1), UnityEngine.Color.black);
+				AutoFade.LoadLevel("Lev6R3", 1, 1, UnityEngine.Color.black);
 			}
 			else if (((L6OppscoreR2)OppScore.GetComponent(typeof(L6OppscoreR2))).score < 600)
 			{
@@ -57,7 +57,7 @@ public class L6PlayerscoreR2 : UnityEngine.MonoBehaviour
 					gameObject.GetComponent<UnityEngine.GUIText>().enabled = false;
 					((UnityEngine.GUIText)OppScore.GetComponent(typeof(UnityEngine.GUIText))).enabled = false;
 					RoundWon.SetActive(true);
-					AutoFade.LoadLevel("Lev6R3", ((float)1), ((float)1), UnityEngine.Color.black);
+					AutoFade.LoadLevel("Lev6R3", 1, 1, UnityEngine.Color.black);
 				}
 			}
 		}

@@ -25,7 +25,7 @@ public class L6PlayerscoreR3 : UnityEngine.MonoBehaviour
 		GetComponent<UnityEngine.GUIText>().text = (" " + score);
 		// The outcome is judged after this wait, so an opponent reaching 600 within the second
 		// turns the round into a tie.
-		yield return new UnityEngine.WaitForSeconds(((float)1));
+		yield return new UnityEngine.WaitForSeconds(1);
 		if (score == 600)
 		{
 			if (((L6OppscoreR3)OppScore.GetComponent(typeof(L6OppscoreR3))).score == 600)
@@ -37,15 +37,15 @@ public class L6PlayerscoreR3 : UnityEngine.MonoBehaviour
 				// and Round2 choose the branch. Equal win counts replay round 3, as in 1,2,0.
 				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 1 && UnityEngine.PlayerPrefs.GetInt("Round2") == 2 && UnityEngine.PlayerPrefs.GetInt("Round3") == 0)
 				{
-					AutoFade.LoadLevel("Lev6R3", ((float)1), ((float)1), UnityEngine.Color.black);
+					AutoFade.LoadLevel("Lev6R3", 1, 1, UnityEngine.Color.black);
 				}
 				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 2 && UnityEngine.PlayerPrefs.GetInt("Round2") == 1 && UnityEngine.PlayerPrefs.GetInt("Round3") == 0)
 				{
-					AutoFade.LoadLevel("Lev6R3", ((float)1), ((float)1), UnityEngine.Color.black);
+					AutoFade.LoadLevel("Lev6R3", 1, 1, UnityEngine.Color.black);
 				}
 				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 0 && UnityEngine.PlayerPrefs.GetInt("Round2") == 0 && UnityEngine.PlayerPrefs.GetInt("Round3") == 0)
 				{
-					AutoFade.LoadLevel("Lev6R3", ((float)1), ((float)1), UnityEngine.Color.black);
+					AutoFade.LoadLevel("Lev6R3", 1, 1, UnityEngine.Color.black);
 				}
 				// One player win to none ends the level as won and unlocks level 7.
 				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 1 && UnityEngine.PlayerPrefs.GetInt("Round2") == 0 && UnityEngine.PlayerPrefs.GetInt("Round3") == 0)
@@ -106,7 +106,7 @@ public class L6PlayerscoreR3 : UnityEngine.MonoBehaviour
 				// 2,0,1 is one win each, so round 3 is replayed.
 				if (UnityEngine.PlayerPrefs.GetInt("Round1") == 2 && UnityEngine.PlayerPrefs.GetInt("Round2") == 0 && UnityEngine.PlayerPrefs.GetInt("Round3") == 1)
 				{
-					AutoFade.LoadLevel("Lev6R3", ((float)1), ((float)1), UnityEngine.Color.black);
+					AutoFade.LoadLevel("Lev6R3", 1, 1, UnityEngine.Color.black);
 				}
 			}
 		}

@@ -23,7 +23,7 @@ public class L7Nextlevel : UnityEngine.MonoBehaviour
 	{
 		gameObject.GetComponent<UnityEngine.GUITexture>().enabled = true;
 		NL_C.SetActive(false);
-		AutoFade.LoadLevel("Lev8", ((float)1), ((float)1), UnityEngine.Color.black);
+		AutoFade.LoadLevel("Lev8", 1, 1, UnityEngine.Color.black);
 	}
 
 	public virtual void Main()

@@ -18,7 +18,7 @@ public class L7OppscoreR3 : MonoBehaviour
     {
         score += 100;
         this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         if (score == 600 && ((L7PlayerscoreR3)PlayerScore.GetComponent(typeof(L7PlayerscoreR3))).score < 600)
         {
             print("Opponent Wins");

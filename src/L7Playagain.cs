@@ -23,7 +23,7 @@ public class L7Playagain : UnityEngine.MonoBehaviour
 	{
 		gameObject.GetComponent<UnityEngine.GUITexture>().enabled = true;
 		PA_C.SetActive(false);
-		AutoFade.LoadLevel("Lev7", ((float)1), ((float)1), UnityEngine.Color.black);
+		AutoFade.LoadLevel("Lev7", 1, 1, UnityEngine.Color.black);
 	}
 
 	public virtual void Main()

@@ -22,7 +22,7 @@ public class L7PlayerscoreR2 : MonoBehaviour
         this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
         // The check comes after the wait, so an opponent who reaches 600 by then turns this into a
         // tie.
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         if (score == 600)
         {
             if (((L7OppscoreR2)OppScore.GetComponent(typeof(L7OppscoreR2))).score == 600)

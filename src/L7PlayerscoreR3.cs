@@ -21,7 +21,7 @@ public class L7PlayerscoreR3 : MonoBehaviour
     {
         score += 100;
         this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         if (score == 600)
         {
             if (((L7OppscoreR3)OppScore.GetComponent(typeof(L7OppscoreR3))).score == 600)

@@ -18,7 +18,7 @@ public class L8Oppscore : MonoBehaviour
     {
         score += 100;
         this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         if (score == 600 && ((L8Playerscore)PlayerScore.GetComponent(typeof(L8Playerscore))).score < 600)
         {
             print("Opponent Wins");
@@ -26,11 +26,11 @@ public class L8Oppscore : MonoBehaviour
             PlayerPrefs.Save();
             // The two-second pauses let the result sit before the banner, and the banner before
             // the fade.
-            yield return new WaitForSeconds((float)2);
+            yield return new WaitForSeconds(2);
             this.gameObject.guiText.enabled = false;
             ((GUIText)PlayerScore.GetComponent(typeof(GUIText))).enabled = false;
             RoundLost.SetActive(true);
-            yield return new WaitForSeconds((float)2);
+            yield return new WaitForSeconds(2);
             AutoFade.LoadLevel("Lev8R2", 1f, 1f, Color.black);
         }
     }

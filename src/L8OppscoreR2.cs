@@ -21,7 +21,7 @@ public class L8OppscoreR2 : MonoBehaviour
     {
         score += 100;
         this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         // Acts only while the player is below 600; a shared 600 is scored as a tie by the player
         // script.
         if (score == 600 && ((L8PlayerscoreR2)PlayerScore.GetComponent(typeof(L8PlayerscoreR2))).score < 600)

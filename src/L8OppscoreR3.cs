@@ -18,7 +18,7 @@ public class L8OppscoreR3 : MonoBehaviour
     {
         score += 100;
         this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         if (score == 600 && ((L8PlayerscoreR3)PlayerScore.GetComponent(typeof(L8PlayerscoreR3))).score < 600)
         {
             print("Opponent Wins");

@@ -19,7 +19,7 @@ public class L8Playerscore : MonoBehaviour
         score += 100;
         this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
         // Both sides reaching 600 by the end of this wait counts as a tie, not a win.
-        yield return new WaitForSeconds((float)1);
+        yield return new WaitForSeconds(1);
         if (score == 600)
         {
             if (((L8Oppscore)OppScore.GetComponent(typeof(L8Oppscore))).score == 600)
@@ -29,7 +29,7 @@ public class L8Playerscore : MonoBehaviour
                 // Saved before the waits, so round two can read the result even if this coroutine
                 // stops during them.
                 PlayerPrefs.Save();
-                yield return new WaitForSeconds((float)2);
+                yield return new WaitForSeconds(2);
                 AutoFade.LoadLevel("Lev8R2", 1f, 1f, Color.black);
             }
             else if (((L8Oppscore)OppScore.GetComponent(typeof(L8Oppscore))).score < 600)
@@ -37,11 +37,11 @@ public class L8Playerscore : MonoBehaviour
                 print("Player Wins");
                 PlayerPrefs.SetInt("Round1", 1);
                 PlayerPrefs.Save();
-                yield return new WaitForSeconds((float)2);
+                yield return new WaitForSeconds(2);
                 ((GUIText)OppScore.GetComponent(typeof(GUIText))).enabled = false;
                 this.gameObject.guiText.enabled = false;
                 RoundWon.SetActive(true);
-                yield return new WaitForSeconds((float)2);
+                yield return new WaitForSeconds(2);
                 AutoFade.LoadLevel("Lev8R2", 1f, 1f, Color.black);
             }
         }

@@ -15,11 +15,11 @@ public class Scriptdes : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Destroyscripts()
     {
-        UnityEngine.Object.Destroy((Kanchaplayer)Kancha1.GetComponent(typeof(Kanchaplayer)));
-        UnityEngine.Object.Destroy((Kanchaplayer)Kancha2.GetComponent(typeof(Kanchaplayer)));
-        UnityEngine.Object.Destroy((Kanchaplayer)Kancha3.GetComponent(typeof(Kanchaplayer)));
-        UnityEngine.Object.Destroy((Kanchaplayer)Kancha4.GetComponent(typeof(Kanchaplayer)));
-        UnityEngine.Object.Destroy((Kanchaplayer)Kancha5.GetComponent(typeof(Kanchaplayer)));
-        UnityEngine.Object.Destroy((Kanchaplayer)Kancha6.GetComponent(typeof(Kanchaplayer)));
+        UnityEngine.Object.Destroy(Kancha1.GetComponent(typeof(Kanchaplayer)));
+        UnityEngine.Object.Destroy(Kancha2.GetComponent(typeof(Kanchaplayer)));
+        UnityEngine.Object.Destroy(Kancha3.GetComponent(typeof(Kanchaplayer)));
+        UnityEngine.Object.Destroy(Kancha4.GetComponent(typeof(Kanchaplayer)));
+        UnityEngine.Object.Destroy(Kancha5.GetComponent(typeof(Kanchaplayer)));
+        UnityEngine.Object.Destroy(Kancha6.GetComponent(typeof(Kanchaplayer)));
     }
 }
