@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Collections;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using System;
 [Serializable]
 public class Aiscript : UnityEngine.MonoBehaviour
@@ -32,11 +30,11 @@ public class Aiscript : UnityEngine.MonoBehaviour
         // array. If no marbles with the tag are left, the lookup throws.
         index = UnityEngine.Random.Range(0, Marbles.Length);
         currMarble = Marbles[index];
-        print(RuntimeServices.op_Addition("Green marble is - ", currMarble.name));
+        print("Green marble is - " + currMarble.name);
         Marblesblue = UnityEngine.GameObject.FindGameObjectsWithTag("Kancha");
         indexblue = UnityEngine.Random.Range(0, Marblesblue.Length);
         currMarbleblue = Marblesblue[indexblue];
-        print(RuntimeServices.op_Addition("Blue marble is - ", currMarbleblue.name));
+        print("Blue marble is - " + currMarbleblue.name);
         // One push, like the player's flick: a unit direction times moveSpeed, applied as a speed
         // change, so the marble leaves at moveSpeed whatever its mass.
         currMarble.rigidbody.AddForce((currMarbleblue.transform.position - currMarble.transform.position).normalized * moveSpeed, UnityEngine.ForceMode.VelocityChange);

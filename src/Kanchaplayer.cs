@@ -1,5 +1,3 @@
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using System;
 /// <summary>
 /// Drag-to-flick control for one player marble. Aiscript adds it at the start of each player turn

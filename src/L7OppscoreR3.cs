@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -17,7 +16,7 @@ public class L7OppscoreR3 : MonoBehaviour
     public virtual System.Collections.IEnumerator ScoreAdd()
     {
         score += 100;
-        this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        this.gameObject.guiText.text = " " + score;
         yield return new WaitForSeconds(1);
         if (score == 600 && ((L7PlayerscoreR3)PlayerScore.GetComponent(typeof(L7PlayerscoreR3))).score < 600)
         {

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -20,7 +19,7 @@ public class L7PlayerscoreR3 : MonoBehaviour
     public virtual System.Collections.IEnumerator ScoreAdd()
     {
         score += 100;
-        this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        this.gameObject.guiText.text = " " + score;
         yield return new WaitForSeconds(1);
         if (score == 600)
         {

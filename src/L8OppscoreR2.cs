@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -20,7 +19,7 @@ public class L8OppscoreR2 : MonoBehaviour
     public virtual System.Collections.IEnumerator ScoreAdd()
     {
         score += 100;
-        this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        this.gameObject.guiText.text = " " + score;
         yield return new WaitForSeconds(1);
         // Acts only while the player is below 600; a shared 600 is scored as a tie by the player
         // script.

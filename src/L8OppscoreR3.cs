@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -17,7 +16,7 @@ public class L8OppscoreR3 : MonoBehaviour
     public virtual System.Collections.IEnumerator ScoreAdd()
     {
         score += 100;
-        this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        this.gameObject.guiText.text = " " + score;
         yield return new WaitForSeconds(1);
         if (score == 600 && ((L8PlayerscoreR3)PlayerScore.GetComponent(typeof(L8PlayerscoreR3))).score < 600)
         {

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -17,7 +16,7 @@ public class L8Playerscore : MonoBehaviour
     public virtual System.Collections.IEnumerator ScoreAdd()
     {
         score += 100;
-        this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        this.gameObject.guiText.text = " " + score;
         // Both sides reaching 600 by the end of this wait counts as a tie, not a win.
         yield return new WaitForSeconds(1);
         if (score == 600)

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -19,7 +18,7 @@ public class L8PlayerscoreR2 : MonoBehaviour
     public virtual System.Collections.IEnumerator ScoreAdd()
     {
         score += 100;
-        this.gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        this.gameObject.guiText.text = " " + score;
         // The check comes after the wait, so an opponent who reaches 600 by then turns this into a
         // tie.
         yield return new WaitForSeconds(1);

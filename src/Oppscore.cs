@@ -1,6 +1,4 @@
 using System.Collections;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using System;
 [Serializable]
 public class Oppscore :UnityEngine.MonoBehaviour
@@ -15,7 +13,7 @@ public class Oppscore :UnityEngine.MonoBehaviour
     public virtual IEnumerator ScoreAdd()
     {
         score += 100;
-        gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        gameObject.guiText.text = " " + score;
         yield return new UnityEngine.WaitForSeconds(1);
         if (score == 600 && ((Playerscore)PlayerScore.GetComponent(typeof(Playerscore))).score < 600)
         {

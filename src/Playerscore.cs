@@ -1,6 +1,4 @@
 using System.Collections;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using System;
 [Serializable]
 public class Playerscore :UnityEngine.MonoBehaviour {
@@ -14,7 +12,7 @@ public class Playerscore :UnityEngine.MonoBehaviour {
     public virtual IEnumerator ScoreAdd()
     {
         score += 100;
-        gameObject.guiText.text = RuntimeServices.op_Addition(" ", score);
+        gameObject.guiText.text = " " + score;
         yield return new UnityEngine.WaitForSeconds(1);
         // A tie takes priority. If the opponent also has 600, Round1 is saved as 0 and play moves
         // to Lev1R2 without showing RoundWon.
