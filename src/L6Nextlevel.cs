@@ -5,10 +5,6 @@ public class L6Nextlevel : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject NL_C;
 
-	public L6Nextlevel()
-	{
-	}
-
 	public virtual void OnMouseDrag()
 	{
 		gameObject.GetComponent<UnityEngine.GUITexture>().enabled = false;

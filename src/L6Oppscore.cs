@@ -9,10 +9,6 @@ public class L6Oppscore : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject RoundLost;
 
-	public L6Oppscore()
-	{
-	}
-
 	/// <summary>
 	/// Round-1 opponent counter. A tie is left to L6Playerscore, so only an opponent win is handled
 	/// here.

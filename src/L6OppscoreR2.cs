@@ -11,10 +11,6 @@ public class L6OppscoreR2 : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject RoundLost;
 
-	public L6OppscoreR2()
-	{
-	}
-
 	/// <summary>
 	/// Round-2 opponent counter. Codes are 0 tie, 1 player win, 2 opponent win.
 	/// </summary>

@@ -9,10 +9,6 @@ public class L6OppscoreR3 : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject GameLose;
 
-	public L6OppscoreR3()
-	{
-	}
-
 	/// <summary>
 	/// Round-3 opponent counter. After Round3 is saved as 2, the three saved codes decide the level
 	/// by comparing player wins (1) with opponent wins (2).

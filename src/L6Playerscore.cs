@@ -9,10 +9,6 @@ public class L6Playerscore : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject RoundWon;
 
-	public L6Playerscore()
-	{
-	}
-
 	/// <summary>
 	/// Round-1 player counter. Every outcome of round 1 goes on to Lev6R2, and the saved code only
 	/// matters from round 2.

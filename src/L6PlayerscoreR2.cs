@@ -11,10 +11,6 @@ public class L6PlayerscoreR2 : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject RoundWon;
 
-	public L6PlayerscoreR2()
-	{
-	}
-
 	/// <summary>
 	/// Round-2 player counter. The opponent script never records a tie, so a round-2 tie is handled
 	/// only here.

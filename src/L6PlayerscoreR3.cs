@@ -11,10 +11,6 @@ public class L6PlayerscoreR3 : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject GameLose;
 
-	public L6PlayerscoreR3()
-	{
-	}
-
 	/// <summary>
 	/// Adds 100 to the player's score and, when it is exactly 600, saves round 3 and settles the
 	/// level. Only 600 triggers a result; a score past it never does.

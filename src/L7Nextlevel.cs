@@ -5,10 +5,6 @@ public class L7Nextlevel : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject NL_C;
 
-	public L7Nextlevel()
-	{
-	}
-
 	public virtual void OnMouseDrag()
 	{
 		gameObject.GetComponent<UnityEngine.GUITexture>().enabled = false;

@@ -9,10 +9,6 @@ public class L7Oppscore : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject RoundLost;
 
-	public L7Oppscore()
-	{
-	}
-
 	/// <summary>
 	/// Round-1 opponent counter. A tie is left to L7Playerscore, so only an opponent win is handled
 	/// here.

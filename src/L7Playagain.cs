@@ -5,10 +5,6 @@ public class L7Playagain : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GameObject PA_C;
 
-	public L7Playagain()
-	{
-	}
-
 	public virtual void OnMouseDrag()
 	{
 		gameObject.GetComponent<UnityEngine.GUITexture>().enabled = false;

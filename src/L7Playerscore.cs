@@ -9,10 +9,6 @@ public class L7Playerscore : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GameObject RoundWon;
 
-	public L7Playerscore()
-	{
-	}
-
 	/// <summary>
 	/// Round-1 player counter. Every outcome of round 1 goes on to Lev7R2, and the saved code only
 	/// matters from round 2.
