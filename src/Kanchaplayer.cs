@@ -38,7 +38,7 @@ public class Kanchaplayer : UnityEngine.MonoBehaviour
     {
         currentColor = noForceColor;
     }
-    public virtual void CreateMesh()
+    public virtual void CreateDragPlane()
     {
         dragPlane = new UnityEngine.Plane(dragPlaneNormal, transform.position);
     }
@@ -48,7 +48,7 @@ public class Kanchaplayer : UnityEngine.MonoBehaviour
         // missing, the SendMessage calls in OnMouseUp fail.
         ArtificialIntelligence = UnityEngine.GameObject.Find("ArtificialIntelligince");
         ScriptDestroyer = UnityEngine.GameObject.Find("ScriptDestroyer");
-        CreateMesh();
+        CreateDragPlane();
     }
     public virtual void OnMouseDown()
     {
