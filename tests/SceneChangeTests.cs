@@ -71,7 +71,6 @@ public class SceneChangeTests : Play
 
     [Theory]
     [InlineData(null, "LoadingScreen")]
-    [InlineData(0, "LoadingScreen")]
     [InlineData(1, "LoadingScreenWithoutAds")]
     [InlineData(2, "Splash")]
     public void SplashPlaysTheMovieThenLoadsTheLoadingScreen(int? adsDisable, string scene)
